@@ -51,7 +51,8 @@ namespace APITools
                     Number = Console.ReadLine();
                     // An exact ordinal match, so " 0" or "00" doesn't quit. Instead they fall
                     // through to the numeric check and, being below 1, do nothing.
-                    bool cond1 = Operators.CompareString(Number, "0", false) == 0;
+                    // The end of input (null) quits too.
+                    bool cond1 = Number == null || Operators.CompareString(Number, "0", false) == 0;
                     if (cond1)
                     {
                         break;
@@ -61,8 +62,20 @@ namespace APITools
                         // Tools are invoked by name, so if API.Tools has overloads, the invocation
                         // finds several candidates with the same name. A tool taking parameters
                         // gets none passed to it.
-                        if ((Conversions.ToInteger(Number) >= 1) & (Conversions.ToInteger(Number) <= L.Count))
-                            TP.InvokeMember(L[Conversions.ToInteger(Number) - 1], BindingFlags.InvokeMethod, null, Tools, null);
+                        // Such a tool, or one that throws, shows its error and the launcher goes on.
+                        // The range is checked before the number is made an integer, so a number too
+                        // large for one does nothing.
+                        if ((Math.Round(Conversions.ToDouble(Number)) >= 1) & (Math.Round(Conversions.ToDouble(Number)) <= L.Count))
+                        {
+                            try
+                            {
+                                TP.InvokeMember(L[Conversions.ToInteger(Number) - 1], BindingFlags.InvokeMethod, null, Tools, null);
+                            }
+                            catch (Exception ex)
+                            {
+                                Console.WriteLine((ex.InnerException ?? ex).Message);
+                            }
+                        }
                     }
                 }
             }

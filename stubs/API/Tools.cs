@@ -20,5 +20,12 @@ namespace API
         {
             Console.WriteLine(Directory.GetCurrentDirectory());
         }
+
+        // Takes a parameter, which the launcher doesn't pass, so running it fails.
+        public void AddToCount(int N)
+        {
+            Count += N;
+            Console.WriteLine(Count);
+        }
     }
 }
