@@ -14,9 +14,7 @@ namespace APITools
         static Assembly ASM;
         static Type TP;
         static object Tools;
-        static MethodInfo MI;
         static List<string> L;
-        static string Item;
 
         [STAThread]
         public static void Main()
@@ -28,17 +26,15 @@ namespace APITools
                 ASM = Assembly.LoadFile(FI.FullName);
                 TP = ASM.GetType("API.Tools");
                 L = new List<string>();
-                foreach (MethodInfo tempLoopVar_MI in TP.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public))
+                foreach (MethodInfo MI in TP.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public))
                 {
-                    MI = tempLoopVar_MI;
                     L.Add(MI.Name);
                 }
                 // The shown numbers are list positions plus one, which is how input maps back to
                 // L.
                 int num = 1;
-                foreach (string tempLoopVar_Item in L)
+                foreach (string Item in L)
                 {
-                    Item = tempLoopVar_Item;
                     Console.WriteLine(Conversions.ToString(num) + ":" + Item);
                     num += 1;
                 }
