@@ -48,8 +48,7 @@ namespace APITools
                     // An exact ordinal match, so " 0" or "00" doesn't quit. Instead they fall
                     // through to the numeric check and, being below 1, do nothing.
                     // The end of input (null) quits too.
-                    bool cond1 = Number == null || Operators.CompareString(Number, "0", false) == 0;
-                    if (cond1)
+                    if (Number == null || Number == "0")
                     {
                         break;
                     }
