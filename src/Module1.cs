@@ -60,7 +60,7 @@ namespace APITools
                         // Such a tool, or one that throws, shows its error and the launcher goes on.
                         // The range is checked before the number is made an integer, so a number too
                         // large for one does nothing.
-                        if ((Math.Round(Conversions.ToDouble(Number)) >= 1) & (Math.Round(Conversions.ToDouble(Number)) <= L.Count))
+                        if ((Math.Round(Conversions.ToDouble(Number)) >= 1) && (Math.Round(Conversions.ToDouble(Number)) <= L.Count))
                         {
                             try
                             {
